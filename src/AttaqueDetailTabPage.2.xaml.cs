@@ -10,6 +10,23 @@ namespace PokedexMobile
     [XamlCompilation(XamlCompilationOptions.Compile)]
     public partial class AttaqueDetailTabPage : TabbedPage
     {
+        private AdMobView adView;
+        private ListView listView_Pokemon;
+
+        /// <summary>
+        /// Builds one row of the creature list from the page's LoadDataTemplate.
+        /// </summary>
+        private sealed class c
+        {
+            internal object[] parentValues;
+            internal AttaqueDetailTabPage root;
+
+            internal object LoadDataTemplate()
+            {
+                return root.LoadDataTemplate();
+            }
+        }
+
         /// <summary>
         /// Builds the whole two-tab layout in code; the binding paths assume a move object as
         /// BindingContext, whose properties feed both tabs.

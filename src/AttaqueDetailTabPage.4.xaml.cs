@@ -3,7 +3,6 @@ using Xamarin.Forms.Xaml;
 
 namespace PokedexMobile
 {
-    [XamlCompilation(XamlCompilationOptions.Compile)]
     public partial class AttaqueDetailTabPage : TabbedPage
     {
         /// <summary>

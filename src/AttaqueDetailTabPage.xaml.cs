@@ -8,7 +8,6 @@ using Xamarin.Forms.Xaml;
 
 namespace PokedexMobile
 {
-    [XamlCompilation(XamlCompilationOptions.Compile)]
     public partial class AttaqueDetailTabPage : TabbedPage
     {
         /// <summary>

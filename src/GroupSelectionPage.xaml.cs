@@ -61,7 +61,7 @@ namespace PokedexMobile
                 {
                     Device.BeginInvokeOnMainThread(() =>
                     {
-                        DisplayAlert(Resources.AppResources.Error, Resources.AppResources.ErrorDatabaseCopy, Resources.AppResources.Ok);
+                        DisplayAlert(PokedexMobile.Resources.AppResources.Error, PokedexMobile.Resources.AppResources.ErrorDatabaseCopy, PokedexMobile.Resources.AppResources.Ok);
                         // Set on the UI thread with the alert, so the flag is raised only after
                         // this page has tried the database.
                         Global.bddError = true;

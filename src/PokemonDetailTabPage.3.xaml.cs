@@ -9,6 +9,62 @@ namespace PokedexMobile
     [XamlCompilation(XamlCompilationOptions.Compile)]
     public partial class PokemonDetailTabPage : TabbedPage
     {
+        private AdMobView adView;
+        private AutoWebView webView_Sprites;
+        private Button btn_Cries, btn_TxtSpeech, btn_StatBase, btn_StatMin, btn_StatMax;
+        private Button btn_CapaciteNiveau, btn_CapaciteCapsule, btn_CapaciteReproduction, btn_CapaciteMaitreCapacite;
+        private Label lbl_Type1, lbl_Type2, lbl_HP, lbl_Attack, lbl_Defense, lbl_SpecAtt, lbl_SpecDef, lbl_Speed;
+        private CustomProgressBar progBar_HP, progBar_Attack, progBar_Defense, progBar_SpecAtt, progBar_SpecDef, progBar_Speed;
+        private ContentView contentView_Type1, contentView_Type2, contentView_TitreStats, contentView_TitreSensibilites, contentView_TitreInfos, contentView_TitreForms;
+        private Grid grid_Sensibilite;
+        private ListView listView_Capacite;
+
+        /// <summary>
+        /// Builds one row of a tab's list from the page's template piece named by the subclass.
+        /// </summary>
+        private abstract class TemplateLoader
+        {
+            internal PokemonDetailTabPage root;
+            internal object[] parentValues;
+
+            protected abstract DataTemplate Template(PokemonDetailTabPage page);
+
+            internal object LoadDataTemplate()
+            {
+                return Template(root).CreateContent();
+            }
+        }
+
+        private sealed class DescriptionsTemplateLoader : TemplateLoader
+        {
+            protected override DataTemplate Template(PokemonDetailTabPage page) => page.CreateDescriptionTemplate();
+        }
+
+        private sealed class LocationsTemplateLoader : TemplateLoader
+        {
+            protected override DataTemplate Template(PokemonDetailTabPage page) => page.CreateLocalisationTemplate();
+        }
+
+        private sealed class TalentsTemplateLoader : TemplateLoader
+        {
+            protected override DataTemplate Template(PokemonDetailTabPage page) => page.CreateTalentTemplate();
+        }
+
+        private sealed class EggGroupsTemplateLoader : TemplateLoader
+        {
+            protected override DataTemplate Template(PokemonDetailTabPage page) => page.CreateEggGroupTemplate();
+        }
+
+        private sealed class EvolutionsTemplateLoader : TemplateLoader
+        {
+            protected override DataTemplate Template(PokemonDetailTabPage page) => page.CreateEvolutionChainTemplate();
+        }
+
+        private sealed class AlternateFormsTemplateLoader : TemplateLoader
+        {
+            protected override DataTemplate Template(PokemonDetailTabPage page) => page.CreatePokemonItemTemplate();
+        }
+
         /// <summary>
         /// Builds all three tabs in code; converters must be in Resources before item templates
         /// that look them up by key load.

@@ -9,13 +9,11 @@ using PokedexMobile.Converters;
 using PokedexMobile.Interfaces;
 using PokedexMobile.Resources;
 using PokedexMobile.Database;
-using PokedexMobile.Web_Services;
 
 using Newtonsoft.Json;
 
 namespace PokedexMobile
 {
-    [XamlCompilation(XamlCompilationOptions.Compile)]
     public partial class PokemonDetailTabPage : TabbedPage
     {
         void fl()

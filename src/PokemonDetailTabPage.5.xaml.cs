@@ -7,33 +7,6 @@ namespace PokedexMobile
     {
         public string urlEvolution = "";
 
-        /// <summary>
-        /// Every tab reloads each time the page appears, including when the user returns to it, not
-        /// only on the first display.
-        /// </summary>
-        protected override void OnAppearing()
-        {
-            base.OnAppearing();               
-            
-            // The tab is found by its position in Children, taken from TabName, so the tab order
-            // must match that enum. A missing tab or a different page type at that position is
-            // skipped rather than failing.
-            if (Children.ElementAtOrDefault((int)TabName.Description) is DescriptionTab descriptionTab)
-                descriptionTab.LoadPokemonDescription(((DetailViewModel)BindingContext).Pokemon);
-
-            if (Children.ElementAtOrDefault((int)TabName.Profil) is ProfilTab profilTab)
-                profilTab.LoadPokemonProfil(((DetailViewModel)BindingContext).Pokemon);
-
-            if (Children.ElementAtOrDefault((int)TabName.Capacities) is CapacitiesTab capacitiesTab)
-                capacitiesTab.LoadPokemonCapacities(((DetailViewModel)BindingContext).Pokemon);
-
-            if (Children.ElementAtOrDefault((int)TabName.Sprites) is SpritesTab spritesTab)
-                spritesTab.LoadPokemonSprites(((DetailViewModel)BindingContext).Pokemon);
-
-            if (Children.ElementAtOrDefault((int)TabName.Evolution) is EvolutionTab evolutionTab)
-                evolutionTab.LoadPokemonEvolutions(((DetailViewModel)BindingContext).Pokemon);
-        }        
-
         private DataTemplate CreateEvolutionChainTemplate()
         {
             return new DataTemplate(() =>

@@ -7,8 +7,11 @@ namespace PokedexMobile
 {
 	public partial class PokemonDetailTabPage : TabbedPage
 	{
-		private sealed class MoveCellTemplate
+		private sealed class MovesTemplateLoader
 		{
+			internal PokemonDetailTabPage root;
+			internal object[] parentValues;
+
 			/// <summary>
 			/// Builds one move row as a ViewCell of three stacked lines: name with badges, type and
 			/// category badges, then power and accuracy.
