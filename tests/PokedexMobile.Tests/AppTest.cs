@@ -1,0 +1,72 @@
+using System;
+using System.Collections;
+using System.IO;
+using System.Linq;
+using PokedexMobile.PhoneHost;
+using Xamarin.Forms;
+using Xunit;
+
+namespace PokedexMobile.Tests
+{
+    /// <summary>
+    /// Starts the app in the phone stand-in on a new data folder, and drives it as a finger would.
+    /// </summary>
+    public abstract class AppTest : IDisposable
+    {
+        protected readonly string Data = Path.Combine(Path.GetTempPath(), "pokedex-tests", Guid.NewGuid().ToString("N"));
+        protected MainPage Main;
+
+        protected AppTest()
+        {
+            Start();
+        }
+
+        protected void Start()
+        {
+            Main = (MainPage)Phone.Start(Data).MainPage;
+        }
+
+        public void Dispose()
+        {
+            Directory.Delete(Data, true);
+        }
+
+        protected MasterPageCS Menu => (MasterPageCS)Main.Master;
+
+        /// <summary>The page on top: the last modal page, else the current page of the menu's section.</summary>
+        protected Page Top => Phone.Run(() => Main.Navigation.ModalStack.LastOrDefault() ?? ((NavigationPage)Main.Detail).CurrentPage);
+
+        protected T Open<T>(int menuEntry) where T : Page
+        {
+            Phone.Run(() => Menu.listView.SelectedItem = Menu.masterPageItems[menuEntry]);
+            return (T)Top;
+        }
+
+        protected static T Find<T>(Element page, string name) => Phone.Run(() => page.FindByName<T>(name));
+
+        /// <summary>The rows of a list once it has some, read on the main thread.</summary>
+        protected static object[] Rows(ListView list)
+        {
+            Assert.True(Phone.WaitFor(() => list.ItemsSource != null && list.ItemsSource.Cast<object>().Any()), "the list stays empty");
+            return Phone.Run(() => list.ItemsSource.Cast<object>().ToArray());
+        }
+
+        protected static void Tap(ListView list, object row)
+        {
+            Phone.Run(() => list.NotifyRowTapped(list.ItemsSource.Cast<object>().ToList().IndexOf(row), null));
+        }
+
+        protected T TapAndWait<T>(ListView list, object row) where T : Page
+        {
+            Tap(list, row);
+            Assert.True(Phone.WaitFor(() => Top is T), "no " + typeof(T).Name + " opened");
+            return (T)Top;
+        }
+
+        protected static void Click(Button button) => Phone.Run(() => button.SendClicked());
+
+        protected static void Search(SearchBar bar, string text) => Phone.Run(() => bar.Text = text);
+
+        protected static void Toolbar(Page page, int index = 0) => Phone.Run(() => page.ToolbarItems[index].Command.Execute(null));
+    }
+}
