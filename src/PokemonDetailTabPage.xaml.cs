@@ -30,6 +30,7 @@ namespace PokedexMobile
         private int idJeuGroupe;
         private int lastIdJeuGroupe;
         private ISimpleAudioPlayer player;
+        private Task loading;
         private Color primaryColor;
         private Color primaryDarkColor;
         private Color primaryLightColor;
@@ -93,12 +94,11 @@ namespace PokedexMobile
             // All database and file work runs on a worker thread. Every change to a bound view is
             // posted back with Device.BeginInvokeOnMainThread, except btn_Cries.IsVisible below,
             // which is set directly from this thread.
-            Task.Run(() =>
+            // dbHelper is assigned before the task starts, since OnAppearing uses it at once; its
+            // own task waits for this one, which loads the creature it reads.
+            dbHelper = DatabaseHelper.Instance();
+            loading = Task.Run(() =>
             {
-                // dbHelper is assigned only inside this task. OnAppearing also uses it, so it can
-                // run before the assignment and get a null dbHelper; its own catch blocks absorb
-                // that.
-                dbHelper = DatabaseHelper.Instance();
                 try
                 {
                     pageModel.pokemon = dbHelper.GetPokemonDetail(idPokemon);
@@ -318,6 +318,7 @@ namespace PokedexMobile
                 // text-to-speech check reads it.
                 Task.Run(() =>
                 {
+                    loading.Wait();
                     //Localisation
                     try
                     {

@@ -4,7 +4,8 @@ using Xamarin.Forms;
 namespace PokedexMobile.Converters
 {
     /// <summary>
-    /// Maps a bool to localised Yes or No. Anything that is not a bool, including null, shows No.
+    /// Maps a bool, or an int flag of the database (non-zero is yes), to localised Yes or No.
+    /// Anything else, including null, shows No.
     /// </summary>
     public class BoolToYesNoConverter : IValueConverter
     {
@@ -18,6 +19,10 @@ namespace PokedexMobile.Converters
                 {
                     yesno = Resources.AppResources.Yes;
                 }
+            }
+            else if (value is int i && i != 0)
+            {
+                yesno = Resources.AppResources.Yes;
             }
             return yesno;
         }

@@ -179,7 +179,7 @@ namespace PokedexMobile.Database
                         s += ", ";
                     }
 
-                    s += string.Format(Resources.AppResources.EVInAttack, this.EVDonnesDefense);
+                    s += string.Format(Resources.AppResources.EVInDefense, this.EVDonnesDefense);
                 }
 
                 if (this.EVDonnesAttaqueSpeciale > 0)
@@ -189,7 +189,7 @@ namespace PokedexMobile.Database
                         s += ", ";
                     }
 
-                    s += string.Format(Resources.AppResources.EVInAttack, this.EVDonnesAttaqueSpeciale);
+                    s += string.Format(Resources.AppResources.EVInSpecAtt, this.EVDonnesAttaqueSpeciale);
                 }
 
                 if (this.EVDonnesDefenseSpeciale > 0)
@@ -199,7 +199,7 @@ namespace PokedexMobile.Database
                         s += ", ";
                     }
 
-                    s += string.Format(Resources.AppResources.EVInAttack, this.EVDonnesDefenseSpeciale);
+                    s += string.Format(Resources.AppResources.EVInSpecDef, this.EVDonnesDefenseSpeciale);
                 }
 
                 if (this.EVDonnesVitesse > 0)
@@ -209,7 +209,7 @@ namespace PokedexMobile.Database
                         s += ", ";
                     }
 
-                    s += string.Format(Resources.AppResources.EVInAttack, this.EVDonnesVitesse);
+                    s += string.Format(Resources.AppResources.EVInSpeed, this.EVDonnesVitesse);
                 }
 
                 return s;

@@ -34,7 +34,7 @@ namespace PokedexMobile.PhoneHost
 
         /// <summary>
         /// Starts the app as a phone does: dataFolder is the app's own folder (its documents folder is
-        /// dataFolder/Documents), and MainPage is shown. A second call is a restart of the app.
+        /// dataFolder/Documents), MainPage is shown and its list loaded. A second call is a restart of the app.
         /// </summary>
         public static App Start(string dataFolder)
         {
@@ -45,7 +45,7 @@ namespace PokedexMobile.PhoneHost
                 mainThread.Start();
                 Run(Init);
             }
-            return Run(() =>
+            var app = Run(() =>
             {
                 // A new process starts with no open database and no error.
                 var helper = typeof(App).Assembly.GetType("PokedexMobile.Helpers.DatabaseHelper");
@@ -60,11 +60,17 @@ namespace PokedexMobile.PhoneHost
                 Show(app.MainPage);
                 return app;
             });
+            // As on a phone, the first screen is ready once its list has loaded or failed to.
+            var list = Run(() => ((Page)((MasterDetailPage)app.MainPage).Detail).Navigation.NavigationStack[0].FindByName<ListView>("listView_Pokemon"));
+            WaitFor(() => list.ItemsSource != null || Global.bddError);
+            return app;
         }
 
         /// <summary>Runs the action on the main thread and waits for it.</summary>
         public static T Run<T>(Func<T> action)
         {
+            if (Thread.CurrentThread == mainThread)
+                return action();
             var done = new TaskCompletionSource<T>();
             queue.Add(() =>
             {

@@ -16,8 +16,7 @@ namespace PokedexMobile.PhoneHost
                 ?? Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData), "PokedexMobile");
             var app = Phone.Start(data);
             var main = (MainPage)app.MainPage;
-            var list = Phone.Run(() => (ListView)((PokemonPage)((NavigationPage)main.Detail).CurrentPage).FindByName("listView_Pokemon"));
-            Phone.WaitFor(() => list.ItemsSource != null || Global.bddError);
+            var list = Phone.Run(() => ((NavigationPage)main.Detail).CurrentPage.FindByName<ListView>("listView_Pokemon"));
             Phone.Run(() =>
             {
                 var menu = (MasterPageCS)main.Master;

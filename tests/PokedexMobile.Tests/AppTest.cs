@@ -63,10 +63,30 @@ namespace PokedexMobile.Tests
             return (T)Top;
         }
 
+        /// <summary>A view that a page builds in code, by its field name.</summary>
+        protected static T Field<T>(object page, string name)
+        {
+            var field = page.GetType().GetField(name, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance);
+            return Phone.Run(() => (T)field.GetValue(page));
+        }
+
+        /// <summary>Opens a creature from the Pokédex list, as a tap on its row does.</summary>
+        protected PokemonDetailTabPage OpenCreature(string name)
+        {
+            var page = Open<PokemonPage>(0);
+            var list = Find<ListView>(page, "listView_Pokemon");
+            var detail = TapAndWait<PokemonDetailTabPage>(list, Rows(list).Cast<Database.Pokemon>().Single(p => p.NomPokemon == name));
+            Assert.True(Phone.WaitFor(() => detail.ToolbarItems.Count == 1 && Field<Grid>(detail, "grid_Sensibilite").Children.Count > 0));
+            return detail;
+        }
+
+        /// <summary>Taps a row that a page builds from a template, through its tap recognizer.</summary>
+        protected static void TapView(View view) => Phone.Run(() => ((TapGestureRecognizer)view.GestureRecognizers[0]).SendTapped(view));
+
         protected static void Click(Button button) => Phone.Run(() => button.SendClicked());
 
         protected static void Search(SearchBar bar, string text) => Phone.Run(() => bar.Text = text);
 
-        protected static void Toolbar(Page page, int index = 0) => Phone.Run(() => page.ToolbarItems[index].Command.Execute(null));
+        protected static void Toolbar(Page page, int index = 0) => Phone.Run(() => ((IMenuItemController)page.ToolbarItems[index]).Activate());
     }
 }

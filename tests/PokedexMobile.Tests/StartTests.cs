@@ -37,6 +37,7 @@ namespace PokedexMobile.Tests
         [Fact]
         public void UnusableDataFolderRefusesEverySectionButSettingsAndAbout()
         {
+            File.Delete(Path.Combine(Data, "Documents", "pokedex.db3"));
             Directory.CreateDirectory(Path.Combine(Data, "Documents", "pokedex.db3"));
             Start();
             Assert.True(Phone.WaitFor(() => Global.bddError));
