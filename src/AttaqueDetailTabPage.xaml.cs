@@ -11,13 +11,14 @@ namespace PokedexMobile
     public partial class AttaqueDetailTabPage : TabbedPage
     {
         /// <summary>
-        /// Filled by a background task in Initialize; OnAppearing and the list load read it, so
-        /// they depend on that task having finished.
+        /// Filled by a background task in Initialize (loading); the list load in OnAppearing waits
+        /// for it.
         /// </summary>
         Capacite capacite;
         DatabaseHelper dbHelper;
         int idJeuGroupe;
         int lastIdJeuGroupe;
+        Task loading;
 
         public AttaqueDetailTabPage(Capacite capacite)
         {
@@ -44,11 +45,12 @@ namespace PokedexMobile
                 this.adView.AdUnitId = Global.AdUnitId;
 
                 // The database query runs off the main thread; only the binding is marshalled
-                // back, since UI objects must be touched on the main thread.
-                Task.Run(() =>
+                // back, since UI objects must be touched on the main thread. dbHelper is taken
+                // first, since OnAppearing uses it at once; its own task waits for this one.
+                dbHelper = DatabaseHelper.Instance();
+                loading = Task.Run(() =>
                 {
                     // load detail
-                    dbHelper = DatabaseHelper.Instance();
                     capacite = dbHelper.GetCapaciteDetail(idCapacite);
 
                     // bind data
@@ -97,11 +99,11 @@ namespace PokedexMobile
                     else
                         this.ToolbarItems.Add(new ToolbarItem(jeuGroupe.NomJeuGroupe, null, () => this.Navigation.PushModalAsync(new GameChoosePage())));
 
-                    // Runs on a worker thread; reads capacite, which stays null until the detail
-                    // load in Initialize completes, and the ensuing exception is not caught by the
-                    // surrounding try.
+                    // Runs on a worker thread; reads capacite once the detail load in Initialize
+                    // is done.
                     Task.Run(() =>
                     {
+                        loading.Wait();
                         // load detail
                         capacite.CapacitePokemons = this.dbHelper.GetAllPokemonCapacite(capacite.IDCapacite, this.idJeuGroupe);
 

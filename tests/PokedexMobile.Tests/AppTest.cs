@@ -1,5 +1,6 @@
 using System;
 using System.Collections;
+using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using PokedexMobile.PhoneHost;
@@ -79,6 +80,24 @@ namespace PokedexMobile.Tests
             Assert.True(Phone.WaitFor(() => detail.ToolbarItems.Count == 1 && Field<Grid>(detail, "grid_Sensibilite").Children.Count > 0));
             return detail;
         }
+
+        /// <summary>Every element of type T under root, in order.</summary>
+        protected static List<T> All<T>(Element root) => Phone.Run(() =>
+        {
+            var found = new List<T>();
+            void Walk(Element e)
+            {
+                if (e is T t)
+                    found.Add(t);
+                foreach (Element child in ((IElementController)e).LogicalChildren)
+                    Walk(child);
+            }
+            Walk(root);
+            return found;
+        });
+
+        /// <summary>The rows that a BindableLayout under root builds from its items, for items of type T.</summary>
+        protected static List<View> Bound<T>(Element root) => All<View>(root).Where(v => Phone.Run(() => v.BindingContext is T && v.GestureRecognizers.Count > 0)).ToList();
 
         /// <summary>Taps a row that a page builds from a template, through its tap recognizer.</summary>
         protected static void TapView(View view) => Phone.Run(() => ((TapGestureRecognizer)view.GestureRecognizers[0]).SendTapped(view));
