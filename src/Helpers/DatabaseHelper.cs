@@ -1180,7 +1180,7 @@ namespace PokedexMobile.Helpers
                     }
 
                     // This branch handles a second type chosen alone.
-                    requestFilters += "(t1.NomType_" + cultureCode + " = '" + EscapeSql(typeName2) + "' AND t2.NomType_" + cultureCode + " = '" + EscapeSql(typeName2) + "')";
+                    requestFilters += "(t1.NomType_" + cultureCode + " = '" + EscapeSql(typeName2) + "' OR t2.NomType_" + cultureCode + " = '" + EscapeSql(typeName2) + "')";
                 }
             }
 
