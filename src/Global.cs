@@ -34,6 +34,12 @@ namespace PokedexMobile
         public static int downloadSpriteCurrent;
         public static int downloadSpriteMax;
 
+        /// <summary>
+        /// Address the sprites are downloaded from; the environment variable POKEDEX_SPRITES_URL
+        /// points it at another server.
+        /// </summary>
+        public static string SpritesUrl => Environment.GetEnvironmentVariable("POKEDEX_SPRITES_URL") ?? "https://www.xn--pokdex-dva.com/img-new/kevin/";
+
         #endregion
 
         #region Ressources

@@ -219,7 +219,7 @@ namespace PokedexMobile
                     if (!fichier.Exists)
                     {
                         //Réupère img en ligne
-                        var traditionalSprite = await DownloadImageAsync("https://www.xn--pokdex-dva.com/img-new/kevin/" + pokemon.SpriteURL);
+                        var traditionalSprite = await DownloadImageAsync(Global.SpritesUrl + pokemon.SpriteURL);
 
                         //Télécharge le fichier
                         DependencyService.Get<IDownloader>().Download(traditionalSprite, pokemon.SpriteURL);
@@ -228,7 +228,7 @@ namespace PokedexMobile
                     if (!fichierShiny.Exists)
                     {
                         //Réupère img en ligne
-                        var shinySprite = await DownloadImageAsync("https://www.xn--pokdex-dva.com/img-new/kevin/" + pokemon.SpriteShinyURL);
+                        var shinySprite = await DownloadImageAsync(Global.SpritesUrl + pokemon.SpriteShinyURL);
 
                         //Télécharge le fichier
                         DependencyService.Get<IDownloader>().Download(shinySprite, pokemon.SpriteShinyURL);

@@ -19,6 +19,8 @@ namespace PokedexMobile.Tests
 
         protected AppTest()
         {
+            // A phone set to English.
+            System.Globalization.CultureInfo.DefaultThreadCurrentCulture = System.Globalization.CultureInfo.GetCultureInfo("en-US");
             Start();
         }
 
