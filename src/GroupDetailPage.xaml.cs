@@ -14,6 +14,7 @@ namespace PokedexMobile
         /// </summary>
         public GroupDetailPage()
         {
+            InitializeComponent();
         }
 
         #endregion

@@ -38,6 +38,9 @@ namespace PokedexMobile.PhoneHost
         /// </summary>
         public static App Start(string dataFolder)
         {
+            // The app that runs goes to sleep, which saves its properties.
+            if (mainThread.IsAlive)
+                Run(() => Application.Current?.SendSleep());
             Environment.SetEnvironmentVariable("HOME", Path.GetFullPath(dataFolder));
             Directory.CreateDirectory(Path.Combine(dataFolder, "Documents"));
             if (!mainThread.IsAlive)
