@@ -30,6 +30,7 @@ namespace PokedexMobile.Tests
 
             var selection = Show(new GroupSelectionPage(new GroupModel { GroupName = "Kanto", PokemonIDs = new List<int>() }));
             var list = Find<ListView>(selection, "listView_Pokemon");
+            Rows(list);
             Search(Find<SearchBar>(selection, "searchBar"), "salameche");
             Assert.Empty(Phone.Run(() => list.ItemsSource.Cast<object>().ToArray()));
             Search(Find<SearchBar>(selection, "searchBar"), "aquali");

@@ -37,6 +37,7 @@ namespace PokedexMobile.Tests
         {
             var page = Open<TalentPage>(2);
             var list = Find<ListView>(page, "listView_Talent");
+            Rows(list);
             Search(Find<SearchBar>(page, "searchBar"), "CHLORO");
             var talent = TapAndWait<TalentDetailPage>(list, Rows(list).Single());
             Assert.True(Phone.WaitFor(() => talent.Title == "Chlorophyll"));
