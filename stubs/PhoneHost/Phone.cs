@@ -27,7 +27,7 @@ namespace PokedexMobile.PhoneHost
         static readonly Thread mainThread = new Thread(Loop) { IsBackground = true, Name = "main" };
 
         /// <summary>Each alert shown, as "title | message".</summary>
-        public static List<string> Alerts { get; } = new List<string>();
+        public static ConcurrentQueue<string> Alerts { get; } = new ConcurrentQueue<string>();
 
         /// <summary>The last text read aloud by the text-to-speech device.</summary>
         public static string LastSpoken { get; private set; }
@@ -117,7 +117,7 @@ namespace PokedexMobile.PhoneHost
             DependencyService.Register<IDeserializer, PropertyStore>();
             MessagingCenter.Subscribe<Page, AlertArguments>(typeof(Phone), Page.AlertSignalName, (page, alert) =>
             {
-                Alerts.Add(alert.Title + " | " + alert.Message);
+                Alerts.Enqueue(alert.Title + " | " + alert.Message);
                 Console.WriteLine("[alert] " + alert.Title + ": " + alert.Message + " [" + (alert.Accept ?? alert.Cancel) + "]");
                 alert.SetResult(true);
             });
