@@ -29,6 +29,7 @@ namespace PokedexMobile
                 // templates read Capacites and Evolutions when they bind.
                 pokemon.Capacites = dbHelper.GetPokemonGOCapacite(pokemon.IDPokemon);
                 pokemon.Evolutions = dbHelper.GetPokemonGOEvolution(pokemon.IDPokemon);
+                pokemon.Evolutions.ForEach(e => e.NombreBonbonsEvolution = pokemon.NombreBonbonsEvolution);
                 this.BindingContext = pokemon;
 
             }

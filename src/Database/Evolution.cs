@@ -25,6 +25,7 @@ namespace PokedexMobile.Database
             }
         }
         public string NomPokemonEvolue { get; set; }
+        public int NombreBonbonsEvolution { get; set; }
         /// <summary>
         /// The artwork is keyed by IDPokemonEvolue, not IDPokemon, so the picture shows the
         /// evolution target.

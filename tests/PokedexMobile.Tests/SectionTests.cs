@@ -94,6 +94,8 @@ namespace PokedexMobile.Tests
             var page = Open<PokemonGOPage>(6);
             var list = Find<ListView>(page, "listView_Pokemon");
             Assert.Equal(5, Rows(list).Length);
+            Assert.Superset(new HashSet<string> { "Bulbasaur", "Egg 2 km", "Buddy 3 km" }, Texts(list, 0));
+            Assert.Superset(new HashSet<string> { "Venusaur", "Raid level 3" }, Texts(list, 2));
             Search(Find<SearchBar>(page, "searchBar"), "florizarre");
             var go = Rows(list).Cast<GOPokemon>().Single();
             Assert.Equal((0, 3.0f, 3, 1), (go.NombreBonbonsEvolution, go.DistanceCopain, go.NiveauRaid, go.EstShiny));
@@ -117,6 +119,21 @@ namespace PokedexMobile.Tests
             TapView(evolutions[0]);
             Assert.True(Phone.WaitFor(() => Top is PokemonDetailTabPage full && full.Title == "Vaporeon"));
         }
+
+        [Fact]
+        public void GoNumbersInFrench()
+        {
+            Phone.Run(() => { Application.Current.Properties["pref_lang"] = "fr"; return Application.Current.SavePropertiesAsync(); }).Wait();
+            Start();
+            var list = Find<ListView>(Open<PokemonGOPage>(6), "listView_Pokemon");
+            Assert.Superset(new HashSet<string> { "Bulbizarre", "Œuf 2 km", "Copain 3 km" }, Texts(list, 0));
+            Assert.Superset(new HashSet<string> { "Florizarre", "Niv. raid 3" }, Texts(list, 2));
+            var detail = TapAndWait<PokemonGODetailPage>(list, Rows(list)[0]);
+            Assert.Equal(new[] { "Herbizarre", "25 bonbons" }, All<Label>(Bound<Evolution>(detail).Single()).Select(l => Phone.Run(() => l.Text)));
+        }
+
+        /// <summary>The label texts of a list's row, as its template shows them.</summary>
+        static HashSet<string> Texts(ListView list, int row) => All<Label>(Phone.Run(() => ((ViewCell)list.TemplatedItems[row]).View)).Select(l => Phone.Run(() => l.Text)).ToHashSet();
 
         static Dictionary<string, string> Chart(TableTypePage page)
         {
