@@ -11,8 +11,8 @@ namespace PokedexMobile
     public partial class AttaquePage : ContentPage
     {
         /// <summary>
-        /// Stays null until the background load finishes; a search typed before then makes the
-        /// Where call throw, and the catch only logs it.
+        /// Stays null until the background load finishes; a search typed before then does
+        /// nothing.
         /// </summary>
         List<Capacite> allCapacite;
         DatabaseHelper dbHelper;
@@ -106,6 +106,9 @@ namespace PokedexMobile
         {
             try
             {
+                // The search waits for the list to load, so the list never stays refreshing.
+                if (allCapacite == null)
+                    return;
                 listView_Capacite.BeginRefresh();
 
                 // Empty or whitespace text restores the full list rather than filtering everything

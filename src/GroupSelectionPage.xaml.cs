@@ -70,8 +70,7 @@ namespace PokedexMobile
                 }
 
                 // Loaded once on a background thread. If the search box changes before this
-                // completes, allPokemon is still null and the filter throws, which the handler
-                // only logs.
+                // completes, allPokemon is still null and the handler does nothing.
                 allPokemon = dbHelper.GetAllPokemon();
 
                 // Binding and indicator changes must run on the UI thread; the load itself stays
@@ -133,6 +132,9 @@ namespace PokedexMobile
         {
             try
             {
+                // The search waits for the list to load, so the list never stays refreshing.
+                if (allPokemon == null)
+                    return;
                 listView_Pokemon.BeginRefresh();
 
                 if (string.IsNullOrWhiteSpace(e.NewTextValue))

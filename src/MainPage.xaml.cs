@@ -23,10 +23,11 @@ namespace PokedexMobile
             if (item != null)
             {
                 // The page is built before the database check, so a blocked section's constructor
-                // still runs; its type needs a public parameterless constructor.
-                Global.NavPage = new NavigationPage((Page)System.Activator.CreateInstance(item.TargetType));
-                Global.NavPage.BarBackgroundColor = Global.ColorPrimary;
-                Global.NavPage.BarTextColor = Color.White;
+                // still runs; its type needs a public parameterless constructor. Global.NavPage
+                // takes it only once it is shown.
+                NavigationPage navPage = new NavigationPage((Page)System.Activator.CreateInstance(item.TargetType));
+                navPage.BarBackgroundColor = Global.ColorPrimary;
+                navPage.BarTextColor = Color.White;
 
                 if (Global.bddError && item.TargetType != typeof(AProposPage)
                     && item.TargetType != typeof(ParametrePage))
@@ -38,6 +39,7 @@ namespace PokedexMobile
                     // Returning here keeps the current detail page and leaves the row selected.
                     return;
                 }
+                Global.NavPage = navPage;
                 DependencyService.Get<INavigationBarColor>()?.SetStatusBarColor(Global.ColorPrimaryDark);
                 Detail = Global.NavPage;
                 // Clearing the selection lets the same section be picked again, since ItemSelected

@@ -93,10 +93,11 @@ namespace PokedexMobile
 		{
 			try 
 			{
+				// Until the background load finishes, allObjet is null and the search does nothing.
+				if (allObjet == null)
+					return;
 				listView_Objet.BeginRefresh ();
 
-				// Until the background load finishes, allObjet is null and filtering throws, which
-				// the catch swallows.
 				if (String.IsNullOrWhiteSpace (e.NewTextValue))
 				{
 					// An empty or whitespace query restores the full list rather than filtering

@@ -49,11 +49,14 @@ namespace PokedexMobile
                         continue;
                     }
 
-                    // Unlike the primary-type lookup, a missing row here is not caught per type.
-                    // The outer catch takes it, abandoning the rest of the loop, and the grid
-                    // rebuild below never runs.
+                    // As with the primary type, a missing row skips this attack type.
                     if (pageModel.pokemon.IDType2 > 0)
-                        firstSensibilite2 = allSensibiliteForGroup.Find(x => x.IDTypeDefensif == pageModel.pokemon.IDType2 && x.IDTypeAttaque == type.IDType).PuissanceDegatSubit;
+                    {
+                        Sensibilite secondSensibilite = allSensibiliteForGroup.Find(x => x.IDTypeDefensif == pageModel.pokemon.IDType2 && x.IDTypeAttaque == type.IDType);
+                        if (secondSensibilite == null)
+                            continue;
+                        firstSensibilite2 = secondSensibilite.PuissanceDegatSubit;
+                    }
 
                     // For dual types the result is the product of both multipliers, except that
                     // any zero gives 0. Examples: 0.5 and 2 give 1, 2 and 2 give 4, 0.5 and 0.5

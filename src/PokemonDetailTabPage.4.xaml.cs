@@ -184,7 +184,7 @@ namespace PokedexMobile
             bool descFound = false;
             foreach(DescriptionPokemon desc in pageModel.DescriptionsPokemon)
             {
-                if(!desc.Equals(""))
+                if(!String.IsNullOrEmpty(desc.TexteDescriptionPokemon))
                 {
                     descFound = true;
                     break;

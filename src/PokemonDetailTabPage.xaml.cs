@@ -92,8 +92,7 @@ namespace PokedexMobile
         private void GenerateInterface()
         {
             // All database and file work runs on a worker thread. Every change to a bound view is
-            // posted back with Device.BeginInvokeOnMainThread, except btn_Cries.IsVisible below,
-            // which is set directly from this thread.
+            // posted back with Device.BeginInvokeOnMainThread.
             // dbHelper is assigned before the task starts, since OnAppearing uses it at once; its
             // own task waits for this one, which loads the creature it reads.
             dbHelper = DatabaseHelper.Instance();
@@ -151,7 +150,7 @@ namespace PokedexMobile
                     var soundStream = typeof(App).GetTypeInfo().Assembly.GetManifestResourceStream("PokedexMobile.Resources.Pokemon.pkmn_cris_" + pageModel.pokemon.IDPokemon + ".mp3");
                     if (soundStream == null)
                     {
-                        btn_Cries.IsVisible = false;
+                        Device.BeginInvokeOnMainThread(() => btn_Cries.IsVisible = false);
                     }
                     else
                     {
@@ -327,7 +326,7 @@ namespace PokedexMobile
                     }
                     catch (Exception ex)
                     {
-                        DisplayAlert("", ex.Message, "OK");
+                        Device.BeginInvokeOnMainThread(() => DisplayAlert("", ex.Message, "OK"));
                     }
 
                     //Capacite
@@ -344,7 +343,7 @@ namespace PokedexMobile
                     }
                     catch (Exception ex)
                     {
-                        DisplayAlert("", ex.Message, "OK");
+                        Device.BeginInvokeOnMainThread(() => DisplayAlert("", ex.Message, "OK"));
                     }
 
                     //TypeOld if required
@@ -372,7 +371,7 @@ namespace PokedexMobile
                     }
                     catch (Exception ex)
                     {
-                        DisplayAlert("", ex.Message, "OK");
+                        Device.BeginInvokeOnMainThread(() => DisplayAlert("", ex.Message, "OK"));
                     }
 
                     try
@@ -394,7 +393,7 @@ namespace PokedexMobile
                     }
                     catch (Exception ex)
                     {
-                        DisplayAlert("", ex.Message, "OK");
+                        Device.BeginInvokeOnMainThread(() => DisplayAlert("", ex.Message, "OK"));
                     }
 
                     Device.BeginInvokeOnMainThread(() =>
@@ -443,10 +442,8 @@ namespace PokedexMobile
                         bool descFound = false;
                         foreach (DescriptionPokemon desc in pageModel.DescriptionsPokemon)
                         {
-                            // This compares a DescriptionPokemon object with a string, so it is
-                            // true for every element. Any description in the list therefore shows
-                            // the button.
-                            if (!desc.Equals(""))
+                            // The button shows when at least one description has text.
+                            if (!String.IsNullOrEmpty(desc.TexteDescriptionPokemon))
                             {
                                 descFound = true;
                                 break;
@@ -466,7 +463,7 @@ namespace PokedexMobile
                     }
                     catch (Exception ex)
                     {
-                        DisplayAlert("", ex.Message, "OK");
+                        Device.BeginInvokeOnMainThread(() => DisplayAlert("", ex.Message, "OK"));
                     }
 
                     //Evo
@@ -484,15 +481,15 @@ namespace PokedexMobile
                     }
                     catch (Exception ex)
                     {
-                        DisplayAlert("", ex.Message, "OK");
+                        Device.BeginInvokeOnMainThread(() => DisplayAlert("", ex.Message, "OK"));
                     }
                 });
             }
 
-            if (!Xamarin.Forms.Application.Current.Properties.ContainsKey("pref_FirstTipChoosingGame"))
+            if (!Xamarin.Forms.Application.Current.Properties.ContainsKey("pref_FirstTipChoosingGame") && ToolbarItems.Count > 0)
             {
-                // This is shown once ever, then remembered in a saved property. It reads
-                // ToolbarItems[0], so an empty toolbar throws here outside any try block.
+                // This is shown once ever, then remembered in a saved property. It names the
+                // toolbar button, so it waits until that button exists.
                 DisplayAlert(AppResources.Tip, string.Format(AppResources.TipFirstChoosingGame, ToolbarItems[0].Text), AppResources.Ok);
                 Xamarin.Forms.Application.Current.Properties["pref_FirstTipChoosingGame"] = true;
                 Xamarin.Forms.Application.Current.SavePropertiesAsync();

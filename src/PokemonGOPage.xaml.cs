@@ -103,9 +103,11 @@ namespace PokedexMobile
             {
                 // Default binding
                 {
+                    // Until the background load finishes, allPokemon is null, so typing then does
+                    // nothing.
+                    if (allPokemon == null)
+                        return;
                     listView_Pokemon.BeginRefresh();
-                    // Until the background load finishes, allPokemon is null, so typing then makes
-                    // the Where call throw and the catch logs it.
                     if (string.IsNullOrWhiteSpace(e.NewTextValue))
                         listView_Pokemon.ItemsSource = allPokemon;
                     else

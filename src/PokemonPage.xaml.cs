@@ -147,11 +147,13 @@ namespace PokedexMobile
 		{
 			try
 			{
+				// The search waits for the list to load, so the list never stays refreshing.
+				if (allPokemon == null)
+					return;
 				listView_Pokemon.BeginRefresh();
 
 				// Whitespace-only text counts as empty and restores the full list. Otherwise the
-				// filter is a lazy query that runs when the ListView enumerates it. It throws if
-				// the list has not loaded yet, and the catch below swallows that.
+				// filter is a lazy query that runs when the ListView enumerates it.
 				if (string.IsNullOrWhiteSpace(e.NewTextValue))
 					listView_Pokemon.ItemsSource = allPokemon;
 				else

@@ -95,9 +95,9 @@ namespace PokedexMobile
                 // The helper is fetched again here even though the constructor set it. This still
                 // works if the constructor failed before the assignment.
                 dbHelper = DatabaseHelper.Instance();                
-                // Empty stat boxes count as 0, but Int32.Parse throws on any non-numeric or
-                // out-of-range text (for example "", "abc", or "3000000000"). The catch below then
-                // only logs it, and no results page opens.
+                // Empty stat boxes (null, or "" once cleared) count as 0, but Int32.Parse throws
+                // on any non-numeric or out-of-range text (for example "abc" or "3000000000"). The
+                // catch below then only logs it, and no results page opens.
                 string sql = dbHelper.SearchPokemonGetRequest(entry_Nom.Text ?? "" ,
                     (string)picker_PV.SelectedItem,
                     (string)picker_Attaque.SelectedItem,
@@ -105,12 +105,12 @@ namespace PokedexMobile
                     (string)picker_AttaqueSpeciale.SelectedItem, 
                     (string)picker_DefenseSpeciale.SelectedItem,
                     (string)picker_Vitesse.SelectedItem, 
-                    Int32.Parse(entry_PV.Text ?? "0"),
-                    Int32.Parse(entry_Attaque.Text ?? "0"),
-                    Int32.Parse(entry_Defense.Text ?? "0"),
-                    Int32.Parse(entry_AttaqueSpeciale.Text ?? "0"),
-                    Int32.Parse(entry_DefenseSpeciale.Text ?? "0"),
-                    Int32.Parse(entry_Vitesse.Text ?? "0"),
+                    String.IsNullOrEmpty(entry_PV.Text) ? 0 : Int32.Parse(entry_PV.Text),
+                    String.IsNullOrEmpty(entry_Attaque.Text) ? 0 : Int32.Parse(entry_Attaque.Text),
+                    String.IsNullOrEmpty(entry_Defense.Text) ? 0 : Int32.Parse(entry_Defense.Text),
+                    String.IsNullOrEmpty(entry_AttaqueSpeciale.Text) ? 0 : Int32.Parse(entry_AttaqueSpeciale.Text),
+                    String.IsNullOrEmpty(entry_DefenseSpeciale.Text) ? 0 : Int32.Parse(entry_DefenseSpeciale.Text),
+                    String.IsNullOrEmpty(entry_Vitesse.Text) ? 0 : Int32.Parse(entry_Vitesse.Text),
                     (string)picker_Type1.SelectedItem ?? "", 
                     (string)picker_Type2.SelectedItem ?? "", 
                     (string)picker_Talent.SelectedItem ?? "");

@@ -109,13 +109,15 @@ namespace PokedexMobile
         {
             try
             {
+                // Until the background search finishes allPokemon is null, so typing early does
+                // nothing.
+                if (allPokemon == null)
+                    return;
                 // Replacing ItemsSource bypasses the binding set through BindingContext; clearing
                 // the text restores the full list.
                 listView_Pokemon.BeginRefresh();
                 if (string.IsNullOrWhiteSpace(e.NewTextValue))
                 {
-                    // Until the background search finishes allPokemon is null, so typing early
-                    // leaves the list empty, and the filter below throws and is caught.
                     listView_Pokemon.ItemsSource = allPokemon;
                 }
                 else

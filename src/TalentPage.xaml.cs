@@ -96,6 +96,9 @@ namespace PokedexMobile
         {
             try
             {
+                // The search waits for the list to load, so the list never stays refreshing.
+                if (allTalent == null)
+                    return;
                 // ItemsSource is swapped between BeginRefresh and EndRefresh; an empty or
                 // whitespace query restores the full list.
                 listView_Talent.BeginRefresh();

@@ -171,7 +171,13 @@ namespace PokedexMobile
 
                         if (pokemonModel.LinkedPokemon.IDType2 > 0)
                         {
-                            modifDmg2 = sensitives.Find(x => x.IDTypeDefensif == pokemonModel.LinkedPokemon.IDType2 && x.IDTypeAttaque == type.IDType).PuissanceDegatSubit;
+                            // A missing row for the second type skips the member too.
+                            Sensibilite sensitive2 = sensitives.Find(x => x.IDTypeDefensif == pokemonModel.LinkedPokemon.IDType2 && x.IDTypeAttaque == type.IDType);
+                            if (sensitive2 == null)
+                            {
+                                continue;
+                            }
+                            modifDmg2 = sensitive2.PuissanceDegatSubit;
                         }
 
                         if (pokemonModel.LinkedPokemon.IDType2 > 0)
@@ -344,6 +350,7 @@ namespace PokedexMobile
                     {
                         int oldPokemonIndex = pageModel.TeamModelProperty.Pokemons.IndexOf(pokemonToUpdate);
                         pageModel.RemovePokemon(oldPokemonIndex);
+                        GenerateResistances();
                     }
                 }
             }

@@ -27,7 +27,7 @@ namespace PokedexMobile
 
         /// <summary>
         /// Stays null until the background load finishes; the search handler filters this list, so
-        /// typing before then throws and is only logged.
+        /// typing before then does nothing.
         /// </summary>
         private List<Pokemon> allPokemon;
 
@@ -176,6 +176,9 @@ namespace PokedexMobile
         {
             try
             {
+                // The search waits for the list to load, so the list never stays refreshing.
+                if (allPokemon == null)
+                    return;
                 listView_Pokemon.BeginRefresh();
 
                 // Empty or whitespace-only text restores the full list instead of filtering.

@@ -733,7 +733,7 @@ namespace PokedexMobile.Helpers
             string cultureCode = Resources.AppResources.Culture.TwoLetterISOLanguageName;
 
             // On recupere la description
-            return dbConnection.Query<Evolution>("Select e.IDEvolution, e.IDPokemon, e.IDPokemonEvolue, e.CauseEvolution_" + cultureCode + ", e.IDJeuGroupe, p.NomPokemon_" + cultureCode + " AS NomPokemonEvolue" +
+            return dbConnection.Query<Evolution>("Select e.IDEvolution, e.IDPokemon, e.IDPokemonEvolue, e.CauseEvolution_" + cultureCode + " AS CauseEvolution, e.IDJeuGroupe, p.NomPokemon_" + cultureCode + " AS NomPokemonEvolue" +
                                                         " From ([pkdx_evolutions] e" +
                                                         " LEFT JOIN [pkdx_pokemon] p ON p.IDPokemon = e.IDPokemonEvolue)" +
                                                         " Where e.IDPokemonEvolue = " + idPokemon +

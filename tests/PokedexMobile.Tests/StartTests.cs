@@ -47,6 +47,7 @@ namespace PokedexMobile.Tests
             Phone.Alerts.Clear();
             Open<Page>(1);
             Assert.Same(list, Top);
+            Assert.Same(Phone.Run(() => Main.Detail), Global.NavPage);
             Assert.Equal(new[] { "Error | The database could not be copied to your device, some features will not be available." }, Phone.Alerts);
             Assert.IsType<ParametrePage>(Open<Page>(10));
             Assert.IsType<AProposPage>(Open<Page>(11));

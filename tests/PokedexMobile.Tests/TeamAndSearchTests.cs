@@ -59,6 +59,7 @@ namespace PokedexMobile.Tests
 
             Click(Slot(team, 0)[1]);
             Assert.Equal("Pikachu", Phone.Run(() => model.TeamModelProperty.Pokemons[0].LinkedPokemon.NomPokemon));
+            Assert.DoesNotContain("Flying 1", Counts(model.TeamSensibilite));
             Phone.Run(() => Find<Entry>(team, "entry_TeamName").Text = "Kanto");
             Toolbar(team);
             Assert.Contains("Save | Team saved.", Phone.Alerts);
@@ -123,6 +124,7 @@ namespace PokedexMobile.Tests
 
             Click(All<Button>(page)[1]);
             Assert.Equal(new object[] { null, "<=", "N'importe lequel", "N'importe lequel" }, Phone.Run(() => new object[] { page.FindByName<Entry>("entry_Vitesse").Text, page.FindByName<Picker>("picker_Vitesse").SelectedItem, page.FindByName<Picker>("picker_Type1").SelectedItem, page.FindByName<Picker>("picker_Talent").SelectedItem }));
+            Phone.Run(() => page.FindByName<Entry>("entry_Vitesse").Text = "");
             Assert.Equal(11, RunSearch(page).Length);
         }
 
