@@ -106,7 +106,7 @@ namespace PokedexMobile
         {
             try
             {
-                // The search waits for the list to load, so the list never stays refreshing.
+                // Until the list has loaded, a search does nothing.
                 if (allCapacite == null)
                     return;
                 listView_Capacite.BeginRefresh();

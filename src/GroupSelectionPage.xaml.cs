@@ -132,7 +132,7 @@ namespace PokedexMobile
         {
             try
             {
-                // The search waits for the list to load, so the list never stays refreshing.
+                // Until the list has loaded, a search does nothing.
                 if (allPokemon == null)
                     return;
                 listView_Pokemon.BeginRefresh();

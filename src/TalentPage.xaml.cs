@@ -96,7 +96,7 @@ namespace PokedexMobile
         {
             try
             {
-                // The search waits for the list to load, so the list never stays refreshing.
+                // Until the list has loaded, a search does nothing.
                 if (allTalent == null)
                     return;
                 // ItemsSource is swapped between BeginRefresh and EndRefresh; an empty or
